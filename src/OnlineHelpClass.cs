@@ -63,5 +63,31 @@ namespace PrimaryInterOp.OnlineHelp
 		public virtual extern void OnGetHelp([MarshalAs(UnmanagedType.BStr)] string strModule,
 			[MarshalAs(UnmanagedType.BStr)] string strDbKey,
 			short nWndType);
+
+		public virtual extern event _DOnlineHelpEvents_HelpEventHandler Help;
+
+		public virtual extern event _DOnlineHelpEvents_InitOKEventHandler InitOK;
+
+		public virtual extern event _DOnlineHelpEvents_EnableModulProcEventHandler EnableModulProc;
+
+		public virtual extern event _DOnlineHelpEvents_CheckModulProcEventHandler CheckModulProc;
+
+		public virtual extern event _DOnlineHelpEvents_CloseEventHandler Close;
+
+		public virtual extern event _DOnlineHelpEvents_NewWidthEventHandler NewWidth;
+
+		public virtual extern event _DOnlineHelpEvents_SoftKeyBarEventHandler SoftKeyBar;
+
+		public virtual extern event _DOnlineHelpEvents_SoftKeyBtnEventHandler SoftKeyBtn;
+
+		public virtual extern event _DOnlineHelpEvents_ParaKeysEventHandler ParaKeys;
+
+		public virtual extern event _DOnlineHelpEvents_ParaKeyTextEventHandler ParaKeyText;
+
+		public virtual extern event _DOnlineHelpEvents_ParaKeyValueEventHandler ParaKeyValue;
+
+		public virtual extern event _DOnlineHelpEvents_ParaKeyEnableEventHandler ParaKeyEnable;
+
+		public virtual extern event _DOnlineHelpEvents_KeyStateEventHandler KeyState;
 	}
 }

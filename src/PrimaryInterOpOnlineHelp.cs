@@ -81,6 +81,15 @@ namespace PrimaryInterOp.OnlineHelp
     }
 
     /// <summary>
+    /// Coclass interface for OnlineHelp Control; new OnlineHelp() creates an OnlineHelpClass
+    /// </summary>
+    [ComImport(), Guid("4583DCC6-D604-11D2-8480-00A0D205A720")]
+    [CoClass(typeof(OnlineHelpClass))]
+    public interface OnlineHelp : _DOnlineHelp, _DOnlineHelpEvents_Event
+    {
+    }
+
+    /// <summary>
     /// Event interface for OnlineHelp Control
     /// </summary>
     [SuppressMessage("Microsoft.Design", "CA1010:CollectionsShouldImplementGenericInterface", Justification="Generated from IDL file")]
@@ -196,6 +205,80 @@ namespace PrimaryInterOp.OnlineHelp
         [DispId(1)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void KeyState(int KeyCode);
+    }
+
+    /// <summary>
+    /// .NET events for the _DOnlineHelpEvents source interface
+    /// </summary>
+    [ComVisible(false)]
+    [ComEventInterface(typeof(_DOnlineHelpEvents), typeof(_DOnlineHelpEvents_EventProvider))]
+    public interface _DOnlineHelpEvents_Event
+    {
+
+        /// <summary>
+        /// Event for Help
+        /// </summary>
+        event _DOnlineHelpEvents_HelpEventHandler Help;
+
+        /// <summary>
+        /// Event for InitOK
+        /// </summary>
+        event _DOnlineHelpEvents_InitOKEventHandler InitOK;
+
+        /// <summary>
+        /// Event for EnableModulProc
+        /// </summary>
+        event _DOnlineHelpEvents_EnableModulProcEventHandler EnableModulProc;
+
+        /// <summary>
+        /// Event for CheckModulProc
+        /// </summary>
+        event _DOnlineHelpEvents_CheckModulProcEventHandler CheckModulProc;
+
+        /// <summary>
+        /// Event for Close
+        /// </summary>
+        event _DOnlineHelpEvents_CloseEventHandler Close;
+
+        /// <summary>
+        /// Event for NewWidth
+        /// </summary>
+        event _DOnlineHelpEvents_NewWidthEventHandler NewWidth;
+
+        /// <summary>
+        /// Event for SoftKeyBar
+        /// </summary>
+        event _DOnlineHelpEvents_SoftKeyBarEventHandler SoftKeyBar;
+
+        /// <summary>
+        /// Event for SoftKeyBtn
+        /// </summary>
+        event _DOnlineHelpEvents_SoftKeyBtnEventHandler SoftKeyBtn;
+
+        /// <summary>
+        /// Event for ParaKeys
+        /// </summary>
+        event _DOnlineHelpEvents_ParaKeysEventHandler ParaKeys;
+
+        /// <summary>
+        /// Event for ParaKeyText
+        /// </summary>
+        event _DOnlineHelpEvents_ParaKeyTextEventHandler ParaKeyText;
+
+        /// <summary>
+        /// Event for ParaKeyValue
+        /// </summary>
+        event _DOnlineHelpEvents_ParaKeyValueEventHandler ParaKeyValue;
+
+        /// <summary>
+        /// Event for ParaKeyEnable
+        /// </summary>
+        event _DOnlineHelpEvents_ParaKeyEnableEventHandler ParaKeyEnable;
+
+        /// <summary>
+        /// Event for KeyState
+        /// </summary>
+        event _DOnlineHelpEvents_KeyStateEventHandler KeyState;
     }
 
     /// <summary>
