@@ -64,8 +64,8 @@ namespace PrimaryInterOp.OnlineHelp
 
 		/// <summary>
 		/// Removes only the first sink whose delegate equals Handler, so a handler added twice must
-		/// be removed twice. A handler that was never added is ignored. Calling this before any
-		/// add, or after the last remove, dereferences a null list.
+		/// be removed twice. A handler that was never added is ignored, as is a call made before any
+		/// add or after the last remove, when there is no list.
 		/// </summary>
 		public void remove_KeyState(_DOnlineHelpEvents_KeyStateEventHandler Handler)
 		{
@@ -74,7 +74,7 @@ namespace PrimaryInterOp.OnlineHelp
 			{
 				// The count is taken before removal; helperCount == 1 therefore means the list is
 				// now empty.
-				int helperCount = m_aEventSinkHelpers.Count;
+				int helperCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int x = 0; x < helperCount; x++)
 				{
 					_DOnlineHelpEvents_SinkHelper tmpSinkHelper = (_DOnlineHelpEvents_SinkHelper) m_aEventSinkHelpers[x];
@@ -141,7 +141,7 @@ namespace PrimaryInterOp.OnlineHelp
 			Monitor.Enter(this); //Take Lock
 			try
 			{
-				int helperCount = m_aEventSinkHelpers.Count;
+				int helperCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int x = 0; x < helperCount; x++)
 				{
 					_DOnlineHelpEvents_SinkHelper tmpSinkHelper = (_DOnlineHelpEvents_SinkHelper) m_aEventSinkHelpers[x];
@@ -198,7 +198,7 @@ namespace PrimaryInterOp.OnlineHelp
 			Monitor.Enter(this); //Take Lock
 			try
 			{
-				int helperCount = m_aEventSinkHelpers.Count;
+				int helperCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int x = 0; x < helperCount; x++)
 				{
 					_DOnlineHelpEvents_SinkHelper tmpSinkHelper = (_DOnlineHelpEvents_SinkHelper) m_aEventSinkHelpers[x];
@@ -255,7 +255,7 @@ namespace PrimaryInterOp.OnlineHelp
 			Monitor.Enter(this); //Take Lock
 			try
 			{
-				int helperCount = m_aEventSinkHelpers.Count;
+				int helperCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int x = 0; x < helperCount; x++)
 				{
 					_DOnlineHelpEvents_SinkHelper tmpSinkHelper = (_DOnlineHelpEvents_SinkHelper) m_aEventSinkHelpers[x];
@@ -312,7 +312,7 @@ namespace PrimaryInterOp.OnlineHelp
 			Monitor.Enter(this); //Take Lock
 			try
 			{
-				int helperCount = m_aEventSinkHelpers.Count;
+				int helperCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int x = 0; x < helperCount; x++)
 				{
 					_DOnlineHelpEvents_SinkHelper tmpSinkHelper = (_DOnlineHelpEvents_SinkHelper) m_aEventSinkHelpers[x];
@@ -369,7 +369,7 @@ namespace PrimaryInterOp.OnlineHelp
 			Monitor.Enter(this); //Take Lock
 			try
 			{
-				int helperCount = m_aEventSinkHelpers.Count;
+				int helperCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int x = 0; x < helperCount; x++)
 				{
 					_DOnlineHelpEvents_SinkHelper tmpSinkHelper = (_DOnlineHelpEvents_SinkHelper) m_aEventSinkHelpers[x];
@@ -426,7 +426,7 @@ namespace PrimaryInterOp.OnlineHelp
 			Monitor.Enter(this); //Take Lock
 			try
 			{
-				int helperCount = m_aEventSinkHelpers.Count;
+				int helperCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int x = 0; x < helperCount; x++)
 				{
 					_DOnlineHelpEvents_SinkHelper tmpSinkHelper = (_DOnlineHelpEvents_SinkHelper) m_aEventSinkHelpers[x];
@@ -483,7 +483,7 @@ namespace PrimaryInterOp.OnlineHelp
 			Monitor.Enter(this); //Take Lock
 			try
 			{
-				int helperCount = m_aEventSinkHelpers.Count;
+				int helperCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int x = 0; x < helperCount; x++)
 				{
 					_DOnlineHelpEvents_SinkHelper tmpSinkHelper = (_DOnlineHelpEvents_SinkHelper) m_aEventSinkHelpers[x];
@@ -540,7 +540,7 @@ namespace PrimaryInterOp.OnlineHelp
 			Monitor.Enter(this); //Take Lock
 			try
 			{
-				int helperCount = m_aEventSinkHelpers.Count;
+				int helperCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int x = 0; x < helperCount; x++)
 				{
 					_DOnlineHelpEvents_SinkHelper tmpSinkHelper = (_DOnlineHelpEvents_SinkHelper) m_aEventSinkHelpers[x];
@@ -597,7 +597,7 @@ namespace PrimaryInterOp.OnlineHelp
 			Monitor.Enter(this); //Take Lock
 			try
 			{
-				int helperCount = m_aEventSinkHelpers.Count;
+				int helperCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int x = 0; x < helperCount; x++)
 				{
 					_DOnlineHelpEvents_SinkHelper tmpSinkHelper = (_DOnlineHelpEvents_SinkHelper) m_aEventSinkHelpers[x];
@@ -654,7 +654,7 @@ namespace PrimaryInterOp.OnlineHelp
 			Monitor.Enter(this); //Take Lock
 			try
 			{
-				int helperCount = m_aEventSinkHelpers.Count;
+				int helperCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int x = 0; x < helperCount; x++)
 				{
 					_DOnlineHelpEvents_SinkHelper tmpSinkHelper = (_DOnlineHelpEvents_SinkHelper) m_aEventSinkHelpers[x];
@@ -711,7 +711,7 @@ namespace PrimaryInterOp.OnlineHelp
 			Monitor.Enter(this); //Take Lock
 			try
 			{
-				int helperCount = m_aEventSinkHelpers.Count;
+				int helperCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int x = 0; x < helperCount; x++)
 				{
 					_DOnlineHelpEvents_SinkHelper tmpSinkHelper = (_DOnlineHelpEvents_SinkHelper) m_aEventSinkHelpers[x];
@@ -768,7 +768,7 @@ namespace PrimaryInterOp.OnlineHelp
 			Monitor.Enter(this); //Take Lock
 			try
 			{
-				int helperCount = m_aEventSinkHelpers.Count;
+				int helperCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int x = 0; x < helperCount; x++)
 				{
 					_DOnlineHelpEvents_SinkHelper tmpSinkHelper = (_DOnlineHelpEvents_SinkHelper) m_aEventSinkHelpers[x];

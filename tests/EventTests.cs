@@ -28,6 +28,7 @@ public class EventTests
 		var control = new OnlineHelpControl();
 		var keys = new List<int>();
 		_DOnlineHelpEvents_KeyStateEventHandler handler = keys.Add;
+		control.KeyState -= handler;
 		control.KeyState += handler;
 		control.KeyState += handler;
 
@@ -37,6 +38,7 @@ public class EventTests
 
 		control.KeyState -= handler;
 		Assert.Equal(0, control.Raise(sink => sink.KeyState(14)));
+		control.KeyState -= handler;
 
 		control.KeyState += handler;
 		Assert.Equal(1, control.Raise(sink => sink.KeyState(15)));
