@@ -34,74 +34,74 @@ namespace PrimaryInterOp.OnlineHelp
 		/// Each sink method forwards only when its own delegate is set; every other event arriving
 		/// on this sink is silently dropped.
 		/// </summary>
-		public void KeyState(System.Int32 a)
+		public void KeyState(System.Int32 KeyCode)
 		{
 			if ((m_KeyStateDelegate != null))
 			{
-				m_KeyStateDelegate(a);
+				m_KeyStateDelegate(KeyCode);
 			}
 		}
 
 		// Event sink helper.
-		public void ParaKeyEnable(System.Int16 a, System.Boolean b)
+		public void ParaKeyEnable(System.Int16 nIndex, System.Boolean bEnable)
 		{
 			if ((m_ParaKeyEnableDelegate != null))
 			{
-				m_ParaKeyEnableDelegate(a, b);
+				m_ParaKeyEnableDelegate(nIndex, bEnable);
 			}
 		}
 
 		// Event sink helper.
-		public void ParaKeyValue(System.Int16 a, System.String b)
+		public void ParaKeyValue(System.Int16 nIndex, System.String strValue)
 		{
 			if ((m_ParaKeyValueDelegate != null))
 			{
-				m_ParaKeyValueDelegate(a, b);
+				m_ParaKeyValueDelegate(nIndex, strValue);
 			}
 		}
 
 		// Event sink helper.
-		public void ParaKeyText(System.Int16 a, System.String b)
+		public void ParaKeyText(System.Int16 nIndex, System.String strText)
 		{
 			if ((m_ParaKeyTextDelegate != null))
 			{
-				m_ParaKeyTextDelegate(a, b);
+				m_ParaKeyTextDelegate(nIndex, strText);
 			}
 		}
 
 		// Event sink helper.
-		public void ParaKeys(System.Boolean a)
+		public void ParaKeys(System.Boolean bShow)
 		{
 			if ((m_ParaKeysDelegate != null))
 			{
-				m_ParaKeysDelegate(a);
+				m_ParaKeysDelegate(bShow);
 			}
 		}
 
 		// Event sink helper.
-		public void SoftKeyBtn(System.Int16 a, System.String b, System.Int16 c, System.String d)
+		public void SoftKeyBtn(System.Int16 nBtn, System.String strBtn, System.Int16 nProcID, System.String strParaList)
 		{
 			if ((m_SoftKeyBtnDelegate != null))
 			{
-				m_SoftKeyBtnDelegate(a, b, c, d);
+				m_SoftKeyBtnDelegate(nBtn, strBtn, nProcID, strParaList);
 			}
 		}
 
 		// Event sink helper.
-		public void SoftKeyBar(System.String a)
+		public void SoftKeyBar(System.String strSFKB)
 		{
 			if ((m_SoftKeyBarDelegate != null))
 			{
-				m_SoftKeyBarDelegate(a);
+				m_SoftKeyBarDelegate(strSFKB);
 			}
 		}
 
 		// Event sink helper.
-		public void NewWidth(System.Int16 a)
+		public void NewWidth(System.Int16 nNewWidth)
 		{
 			if ((m_NewWidthDelegate != null))
 			{
-				m_NewWidthDelegate(a);
+				m_NewWidthDelegate(nNewWidth);
 			}
 		}
 
@@ -115,38 +115,38 @@ namespace PrimaryInterOp.OnlineHelp
 		}
 
 		// Event sink helper.
-		public void CheckModulProc(System.Int16 a, System.Boolean b)
+		public void CheckModulProc(System.Int16 nProcID, System.Boolean bCheck)
 		{
 			if ((m_CheckModulProcDelegate != null))
 			{
-				m_CheckModulProcDelegate(a, b);
+				m_CheckModulProcDelegate(nProcID, bCheck);
 			}
 		}
 
 		// Event sink helper.
-		public void EnableModulProc(System.Int16 a, System.Boolean b)
+		public void EnableModulProc(System.Int16 nProcID, System.Boolean bEnable)
 		{
 			if ((m_EnableModulProcDelegate != null))
 			{
-				m_EnableModulProcDelegate(a, b);
+				m_EnableModulProcDelegate(nProcID, bEnable);
 			}
 		}
 
 		// Event sink helper.
-		public void InitOK(System.Boolean a)
+		public void InitOK(System.Boolean bOK)
 		{
 			if ((m_InitOKDelegate != null))
 			{
-				m_InitOKDelegate(a);
+				m_InitOKDelegate(bOK);
 			}
 		}
 
 		// Event sink helper.
-		public void Help(System.String a, System.String b)
+		public void Help(System.String strModule, System.String strKey)
 		{
 			if ((m_HelpDelegate != null))
 			{
-				m_HelpDelegate(a, b);
+				m_HelpDelegate(strModule, strKey);
 			}
 		}
 
