@@ -36,7 +36,7 @@ namespace PrimaryInterOp.OnlineHelp
 		/// </summary>
 		public void KeyState(System.Int32 KeyCode)
 		{
-			if ((m_KeyStateDelegate != null))
+			if (m_KeyStateDelegate != null)
 			{
 				m_KeyStateDelegate(KeyCode);
 			}
@@ -45,7 +45,7 @@ namespace PrimaryInterOp.OnlineHelp
 		// Event sink helper.
 		public void ParaKeyEnable(System.Int16 nIndex, System.Boolean bEnable)
 		{
-			if ((m_ParaKeyEnableDelegate != null))
+			if (m_ParaKeyEnableDelegate != null)
 			{
 				m_ParaKeyEnableDelegate(nIndex, bEnable);
 			}
@@ -54,7 +54,7 @@ namespace PrimaryInterOp.OnlineHelp
 		// Event sink helper.
 		public void ParaKeyValue(System.Int16 nIndex, System.String strValue)
 		{
-			if ((m_ParaKeyValueDelegate != null))
+			if (m_ParaKeyValueDelegate != null)
 			{
 				m_ParaKeyValueDelegate(nIndex, strValue);
 			}
@@ -63,7 +63,7 @@ namespace PrimaryInterOp.OnlineHelp
 		// Event sink helper.
 		public void ParaKeyText(System.Int16 nIndex, System.String strText)
 		{
-			if ((m_ParaKeyTextDelegate != null))
+			if (m_ParaKeyTextDelegate != null)
 			{
 				m_ParaKeyTextDelegate(nIndex, strText);
 			}
@@ -72,7 +72,7 @@ namespace PrimaryInterOp.OnlineHelp
 		// Event sink helper.
 		public void ParaKeys(System.Boolean bShow)
 		{
-			if ((m_ParaKeysDelegate != null))
+			if (m_ParaKeysDelegate != null)
 			{
 				m_ParaKeysDelegate(bShow);
 			}
@@ -81,7 +81,7 @@ namespace PrimaryInterOp.OnlineHelp
 		// Event sink helper.
 		public void SoftKeyBtn(System.Int16 nBtn, System.String strBtn, System.Int16 nProcID, System.String strParaList)
 		{
-			if ((m_SoftKeyBtnDelegate != null))
+			if (m_SoftKeyBtnDelegate != null)
 			{
 				m_SoftKeyBtnDelegate(nBtn, strBtn, nProcID, strParaList);
 			}
@@ -90,7 +90,7 @@ namespace PrimaryInterOp.OnlineHelp
 		// Event sink helper.
 		public void SoftKeyBar(System.String strSFKB)
 		{
-			if ((m_SoftKeyBarDelegate != null))
+			if (m_SoftKeyBarDelegate != null)
 			{
 				m_SoftKeyBarDelegate(strSFKB);
 			}
@@ -99,7 +99,7 @@ namespace PrimaryInterOp.OnlineHelp
 		// Event sink helper.
 		public void NewWidth(System.Int16 nNewWidth)
 		{
-			if ((m_NewWidthDelegate != null))
+			if (m_NewWidthDelegate != null)
 			{
 				m_NewWidthDelegate(nNewWidth);
 			}
@@ -108,7 +108,7 @@ namespace PrimaryInterOp.OnlineHelp
 		// Event sink helper.
 		public void Close()
 		{
-			if ((m_CloseDelegate != null))
+			if (m_CloseDelegate != null)
 			{
 				m_CloseDelegate();
 			}
@@ -117,7 +117,7 @@ namespace PrimaryInterOp.OnlineHelp
 		// Event sink helper.
 		public void CheckModulProc(System.Int16 nProcID, System.Boolean bCheck)
 		{
-			if ((m_CheckModulProcDelegate != null))
+			if (m_CheckModulProcDelegate != null)
 			{
 				m_CheckModulProcDelegate(nProcID, bCheck);
 			}
@@ -126,7 +126,7 @@ namespace PrimaryInterOp.OnlineHelp
 		// Event sink helper.
 		public void EnableModulProc(System.Int16 nProcID, System.Boolean bEnable)
 		{
-			if ((m_EnableModulProcDelegate != null))
+			if (m_EnableModulProcDelegate != null)
 			{
 				m_EnableModulProcDelegate(nProcID, bEnable);
 			}
@@ -135,7 +135,7 @@ namespace PrimaryInterOp.OnlineHelp
 		// Event sink helper.
 		public void InitOK(System.Boolean bOK)
 		{
-			if ((m_InitOKDelegate != null))
+			if (m_InitOKDelegate != null)
 			{
 				m_InitOKDelegate(bOK);
 			}
@@ -144,7 +144,7 @@ namespace PrimaryInterOp.OnlineHelp
 		// Event sink helper.
 		public void Help(System.String strModule, System.String strKey)
 		{
-			if ((m_HelpDelegate != null))
+			if (m_HelpDelegate != null)
 			{
 				m_HelpDelegate(strModule, strKey);
 			}
