@@ -48,11 +48,9 @@ namespace PrimaryInterOp.OnlineHelp
 				if (m_ConnectionPoint == null)
 					Init();
 				_DOnlineHelpEvents_SinkHelper tmpSinkHelper = new _DOnlineHelpEvents_SinkHelper();
-				int tmp;
 				// Advise runs before the delegate is stored. If it throws, the sink is dropped and
 				// nothing is added to the list.
-				m_ConnectionPoint.Advise(tmpSinkHelper, out tmp);
-				tmpSinkHelper.m_dwCookie = tmp;
+				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
 				tmpSinkHelper.m_KeyStateDelegate = Handler;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
@@ -120,9 +118,7 @@ namespace PrimaryInterOp.OnlineHelp
 				if (m_ConnectionPoint == null)
 					Init();
 				_DOnlineHelpEvents_SinkHelper tmpSinkHelper = new _DOnlineHelpEvents_SinkHelper();
-				int tmp;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out tmp);
-				tmpSinkHelper.m_dwCookie = tmp;
+				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
 				tmpSinkHelper.m_ParaKeyEnableDelegate = Handler;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
@@ -178,9 +174,7 @@ namespace PrimaryInterOp.OnlineHelp
 				if (m_ConnectionPoint == null)
 					Init();
 				_DOnlineHelpEvents_SinkHelper tmpSinkHelper = new _DOnlineHelpEvents_SinkHelper();
-				int tmp;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out tmp);
-				tmpSinkHelper.m_dwCookie = tmp;
+				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
 				tmpSinkHelper.m_ParaKeyValueDelegate = Handler;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
@@ -235,9 +229,7 @@ namespace PrimaryInterOp.OnlineHelp
 				if (m_ConnectionPoint == null)
 					Init();
 				_DOnlineHelpEvents_SinkHelper tmpSinkHelper = new _DOnlineHelpEvents_SinkHelper();
-				int tmp;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out tmp);
-				tmpSinkHelper.m_dwCookie = tmp;
+				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
 				tmpSinkHelper.m_ParaKeyTextDelegate = Handler;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
@@ -292,9 +284,7 @@ namespace PrimaryInterOp.OnlineHelp
 				if (m_ConnectionPoint == null)
 					Init();
 				_DOnlineHelpEvents_SinkHelper tmpSinkHelper = new _DOnlineHelpEvents_SinkHelper();
-				int tmp;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out tmp);
-				tmpSinkHelper.m_dwCookie = tmp;
+				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
 				tmpSinkHelper.m_ParaKeysDelegate = Handler;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
@@ -349,9 +339,7 @@ namespace PrimaryInterOp.OnlineHelp
 				if (m_ConnectionPoint == null)
 					Init();
 				_DOnlineHelpEvents_SinkHelper tmpSinkHelper = new _DOnlineHelpEvents_SinkHelper();
-				int tmp;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out tmp);
-				tmpSinkHelper.m_dwCookie = tmp;
+				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
 				tmpSinkHelper.m_SoftKeyBtnDelegate = Handler;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
@@ -406,9 +394,7 @@ namespace PrimaryInterOp.OnlineHelp
 				if (m_ConnectionPoint == null)
 					Init();
 				_DOnlineHelpEvents_SinkHelper tmpSinkHelper = new _DOnlineHelpEvents_SinkHelper();
-				int tmp;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out tmp);
-				tmpSinkHelper.m_dwCookie = tmp;
+				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
 				tmpSinkHelper.m_SoftKeyBarDelegate = Handler;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
@@ -463,9 +449,7 @@ namespace PrimaryInterOp.OnlineHelp
 				if (m_ConnectionPoint == null)
 					Init();
 				_DOnlineHelpEvents_SinkHelper tmpSinkHelper = new _DOnlineHelpEvents_SinkHelper();
-				int tmp;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out tmp);
-				tmpSinkHelper.m_dwCookie = tmp;
+				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
 				tmpSinkHelper.m_NewWidthDelegate = Handler;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
@@ -520,9 +504,7 @@ namespace PrimaryInterOp.OnlineHelp
 				if (m_ConnectionPoint == null)
 					Init();
 				_DOnlineHelpEvents_SinkHelper tmpSinkHelper = new _DOnlineHelpEvents_SinkHelper();
-				int tmp;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out tmp);
-				tmpSinkHelper.m_dwCookie = tmp;
+				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
 				tmpSinkHelper.m_CloseDelegate = Handler;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
@@ -577,9 +559,7 @@ namespace PrimaryInterOp.OnlineHelp
 				if (m_ConnectionPoint == null)
 					Init();
 				_DOnlineHelpEvents_SinkHelper tmpSinkHelper = new _DOnlineHelpEvents_SinkHelper();
-				int tmp;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out tmp);
-				tmpSinkHelper.m_dwCookie = tmp;
+				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
 				tmpSinkHelper.m_CheckModulProcDelegate = Handler;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
@@ -634,9 +614,7 @@ namespace PrimaryInterOp.OnlineHelp
 				if (m_ConnectionPoint == null)
 					Init();
 				_DOnlineHelpEvents_SinkHelper tmpSinkHelper = new _DOnlineHelpEvents_SinkHelper();
-				int tmp;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out tmp);
-				tmpSinkHelper.m_dwCookie = tmp;
+				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
 				tmpSinkHelper.m_EnableModulProcDelegate = Handler;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
@@ -691,9 +669,7 @@ namespace PrimaryInterOp.OnlineHelp
 				if (m_ConnectionPoint == null)
 					Init();
 				_DOnlineHelpEvents_SinkHelper tmpSinkHelper = new _DOnlineHelpEvents_SinkHelper();
-				int tmp;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out tmp);
-				tmpSinkHelper.m_dwCookie = tmp;
+				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
 				tmpSinkHelper.m_InitOKDelegate = Handler;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
@@ -748,9 +724,7 @@ namespace PrimaryInterOp.OnlineHelp
 				if (m_ConnectionPoint == null)
 					Init();
 				_DOnlineHelpEvents_SinkHelper tmpSinkHelper = new _DOnlineHelpEvents_SinkHelper();
-				int tmp;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out tmp);
-				tmpSinkHelper.m_dwCookie = tmp;
+				m_ConnectionPoint.Advise(tmpSinkHelper, out tmpSinkHelper.m_dwCookie);
 				tmpSinkHelper.m_HelpDelegate = Handler;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
