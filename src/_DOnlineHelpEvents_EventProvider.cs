@@ -27,7 +27,7 @@ namespace PrimaryInterOp.OnlineHelp
 		private void Init()
 		{
 			UCOMIConnectionPoint tmpConnectionPoint = null;
-			System.Guid	tmpEventGuid = new System.Guid(new Byte[] { 199, 220, 131, 69, 4, 214, 210, 17, 132, 128, 0, 160, 210, 5, 167, 32 });
+			System.Guid tmpEventGuid = typeof(_DOnlineHelpEvents).GUID;
 			// If the source has no such connection point, the COM call fails and the exception
 			// propagates out of the add method.
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpEventGuid, out tmpConnectionPoint);
